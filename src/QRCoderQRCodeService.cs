@@ -12,6 +12,9 @@ namespace Pelrinor.QRCode.QRCoder
     /// </summary>
     public class QRCoderQRCodeService : Core.QRCodeServiceBase
     {
+        private global::QRCoder.QRCodeGenerator.ECCLevel _level;
+        private readonly global::QRCoder.QRCodeGenerator _generator;
+
         /// <summary>
         /// 构造函数
         /// </summary>
